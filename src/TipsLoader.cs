@@ -1,0 +1,40 @@
+using System;
+
+[Serializable]
+public class TipsLoader : UnityEngine.MonoBehaviour
+{
+    public string[] Tips;
+    private string myTrack;
+    public TipsLoader()
+    {
+    }
+
+    public virtual new void Start()
+    {
+    }
+
+    public virtual new void OnEnable()
+    {
+        myTrack = GameManager.myLevel;
+        // Random.Range with int arguments excludes the upper bound, so tipNum is a valid index; an
+        // empty Tips array would make the lookup below throw.
+        var tipNum = UnityEngine.Random.Range(0,Tips.Length);
+        for (int i = 0; i < Tips.Length; i++)
+        {
+            GetComponent<UILabel>().text = Tips[tipNum];
+        }
+        StartCoroutine_Auto(LoadLevel());
+    }
+
+    public virtual System.Collections.IEnumerator LoadLevel()
+    {
+        // The tip stays visible for 1.2 seconds before "ToonTrack" is loaded; the stored track
+        // name is not used here.
+        yield return new UnityEngine.WaitForSeconds(1.2f);
+        UnityEngine.Application.LoadLevel("ToonTrack");
+    }
+
+    public virtual new void Main()
+    {
+    }
+}
