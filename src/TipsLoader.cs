@@ -28,10 +28,9 @@ public class TipsLoader : UnityEngine.MonoBehaviour
 
     public virtual System.Collections.IEnumerator LoadLevel()
     {
-        // The tip stays visible for 1.2 seconds before "ToonTrack" is loaded; the stored track
-        // name is not used here.
+        // The tip stays visible for 1.2 seconds before the chosen track, myTrack, is loaded.
         yield return new UnityEngine.WaitForSeconds(1.2f);
-        UnityEngine.Application.LoadLevel("ToonTrack");
+        UnityEngine.Application.LoadLevel(myTrack);
     }
 
     public virtual new void Main()
