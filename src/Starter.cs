@@ -32,12 +32,10 @@ public class Starter : UnityEngine.MonoBehaviour
         }
         Player = UnityEngine.GameObject.FindWithTag("Player");
         StartCoroutine_Auto(StartAnim());
-        return;
     }
 
     public virtual new void Update()
     {
-        return;
     }
 
     public virtual System.Collections.IEnumerator StartRace()
@@ -54,14 +52,7 @@ public class Starter : UnityEngine.MonoBehaviour
         countDown = countMax;
         while(countDown > -1)
         {
-            if(countDown == 0)
-            {
-                LabelsObjs[countDown].SetActive(true);
-            }
-            else
-            {
-                LabelsObjs[countDown].SetActive(true);
-            }
+            LabelsObjs[countDown].SetActive(true);
             yield return new UnityEngine.WaitForSeconds(1);
             // Each label is hidden before moving to the next, so only one count label is visible
             // at a time.
@@ -103,6 +94,5 @@ public class Starter : UnityEngine.MonoBehaviour
 
     public virtual new void Main()
     {
-        return;
     }
 }
