@@ -16,8 +16,8 @@ public class TipsLoader : UnityEngine.MonoBehaviour
     public virtual new void OnEnable()
     {
         myTrack = GameManager.myLevel;
-        // Random.Range with int arguments excludes the upper bound, so tipNum is a valid index; an
-        // empty Tips array would make the lookup below throw.
+        // Random.Range with int arguments excludes the upper bound, so tipNum is a valid index; with
+        // an empty Tips array the loop does not run and the label keeps its text.
         var tipNum = UnityEngine.Random.Range(0,Tips.Length);
         for (int i = 0; i < Tips.Length; i++)
         {
